@@ -64,6 +64,7 @@ static class MainModule
             fmWindow.SharedInfo = sharedInfo;
             // フォームを表示します (スタートアップオブジェクトになります)
             Application.Run(fmWindow);
+            Environment.ExitCode = 0;
         }
     }
 }

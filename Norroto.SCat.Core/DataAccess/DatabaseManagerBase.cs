@@ -1,0 +1,7 @@
+namespace Norroto.SCat.Core.DataAccess
+{
+public abstract class DatabaseManagerBase
+{
+}
+
+}

@@ -53,8 +53,8 @@ public static class LogWriterUtility
                 line += "\t" + entry.Key + "=" + entry.Value;
             }
         }
-        Directory.CreateDirectory(GetLogDir());
-        File.AppendAllText(Path.Combine(GetLogDir(), DateTime.Now.ToString("yyyyMMdd") + ".log"), line + Environment.NewLine);
+        string dir = Directory.CreateDirectory(GetLogDir()).FullName;
+        File.AppendAllText(Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd") + ".log"), line + Environment.NewLine);
     }
 }
 

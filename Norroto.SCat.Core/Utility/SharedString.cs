@@ -24,7 +24,7 @@ public static class SharedString
         int length = 0;
         int bytes = 0;
         while(length < text.Length){
-            bytes += _sjis.GetByteCount(text.Substring(length, 1));
+            bytes += GetByteCount(text.Substring(length, 1));
             if(bytes > byteCount){
                 break;
             }

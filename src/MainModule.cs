@@ -11,7 +11,6 @@ namespace hanyo_upd_tool_2017
 {
 static class MainModule
 {
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
     [STAThread]
     public static void Main()
     {

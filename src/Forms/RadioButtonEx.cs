@@ -1,5 +1,3 @@
-using System.Drawing.Design;
-
 namespace hanyo_upd_tool_2017.Forms
 {
 /// <summary>

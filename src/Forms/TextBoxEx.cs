@@ -51,7 +51,7 @@ public class TextBoxEx : Norroto.SCat.Core.Forms.TextBoxExBase
                 Text = Norroto.SCat.Core.Utility.SharedString.ByteSubString(Text, MaxLength);
                 // The caret is put back where it was, clamped to MaxLength; assigning Text alone
                 // would move it.
-                if(0 <= tmpSelectionStart & tmpSelectionStart <= MaxLength){
+                if(0 <= tmpSelectionStart && tmpSelectionStart <= MaxLength){
                     SelectionStart = tmpSelectionStart;
                 }else{
                     SelectionStart = MaxLength;

@@ -5,7 +5,7 @@ using Norroto.SCat.Core.Forms;
 
 namespace hanyo_upd_tool_2017.Forms
 {
-public class TextBoxEx : Norroto.SCat.Core.Forms.TextBoxExBase
+public class TextBoxEx : TextBoxExBase
 {
     //クラス内定数-----------------------
 
@@ -41,7 +41,7 @@ public class TextBoxEx : Norroto.SCat.Core.Forms.TextBoxExBase
         // 最大桁数オーバーの場合に切り捨てる
         if(IsMaxLengthSJis){
             // Only unformatted boxes are trimmed, and only when the SJIS byte flag is set.
-            if(IsAutoFormat == Norroto.SCat.Core.Forms.TextBoxExBase.AutoFormatList.none && (Norroto.SCat.Core.Utility.SharedString.GetByteCount(Text) > MaxLength)){
+            if(IsAutoFormat == AutoFormatList.none && (Norroto.SCat.Core.Utility.SharedString.GetByteCount(Text) > MaxLength)){
                 //SelectionStart設定値を保持
                 int tmpSelectionStart;
                 tmpSelectionStart = SelectionStart;

@@ -6,7 +6,7 @@ using hanyo_upd_tool_2017.Errors;
 
 namespace hanyo_upd_tool_2017.MyApplication
 {
-public class SharedInformation : Norroto.SCat.Core.MyApplication.SharedInformationBase
+public class SharedInformation : SharedInformationBase
 {
     //クラス内定数-----------------------
     public const string APP_DATA_COMPANY = @"\YamatoSystem";
